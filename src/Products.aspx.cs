@@ -41,12 +41,14 @@ namespace DataControls
 
         protected void DataList1_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            DetailsView1.PageIndex = DataList1.SelectedIndex;
+            Bind();
         }
 
         protected void DetailsView1_PageIndexChanging(object sender, DetailsViewPageEventArgs e)
         {
-
+            DetailsView1.PageIndex = e.NewPageIndex;
+            Bind();
         }
     }
 }
